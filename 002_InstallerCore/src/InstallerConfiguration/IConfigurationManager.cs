@@ -1,0 +1,7 @@
+namespace Installer.Core.InstallerConfiguration
+{
+    public interface IConfigurationManager
+    {
+        string InstallFolder { get; }
+    }
+}

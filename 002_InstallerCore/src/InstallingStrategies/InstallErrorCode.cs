@@ -1,0 +1,8 @@
+namespace Installer.Core.InstallingStrategies
+{
+    public enum InstallErrorCode
+    {
+        Unknown,
+        ProductNotInstalled
+    }
+}

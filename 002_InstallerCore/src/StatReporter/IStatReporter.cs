@@ -1,0 +1,7 @@
+namespace Installer.Core.StatReporter
+{
+    public interface IStatReporter
+    {
+        void Report(string statEvent);
+    }
+}
